@@ -1,0 +1,61 @@
+using UnityEngine;
+
+/// <summary>
+/// Deer that plays a death animation at zero health and shows a one-time objective dialog when the
+/// player first comes within range.
+/// </summary>
+public class DeerController : MonoBehaviour {
+    private Animator anim;
+    private int health;
+    private Transform player;
+    private bool check;
+    private bool check2;
+    public int distance;
+    public GameObject objective;
+    public UnityEngine.UI.Text objText;
+    void Start () {
+        this.anim = this.GetComponent<Animator>();
+        check2 = check = false;
+        player = GameObject.FindGameObjectWithTag("Player").transform;
+        health = 100;
+    }
+
+    void Update () {
+        // The check flag makes the death sequence run once; health starts at 100 and drops 10 per
+        // hit, so ten hits reach 0.
+        if (health < 1 && !check)
+        {
+            check = true;
+            this.anim.SetTrigger("death");
+            Time.timeScale = 0.5f;
+            // Invoke still fires under timeScale 0.5, taking about one real second to untag the
+            // deer.
+            Invoke("Method", 0.5f);
+        }//if
+
+        if (Vector3.Distance(this.transform.position, player.position) < distance && !check2)
+        {
+            check2 = true;
+            this.anim.SetBool("stuck", true);
+            Invoke("Method2", 1f);
+        }//if 
+    }
+
+    void Method()
+    {
+        this.gameObject.tag = "Untagged";
+    }//method
+
+    public void ReduceHealth()
+    {
+        health -= 10;
+    }//reduce health
+
+    void Method2()
+    {
+        objText.text = "It seems like one deer's horns are stuck in the tree branches" ;
+        objective.SetActive(true);
+        // Pausing time here leaves the game frozen until the dialog restores timeScale.
+        Time.timeScale = 0f;
+    }
+}//main class

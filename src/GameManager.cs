@@ -1,0 +1,71 @@
+using UnityEngine;
+using System.Collections;
+using Invector.CharacterController;
+
+/// <summary>
+/// Decides level success or failure: player death fails, and no object tagged Enemy left means
+/// success.
+/// </summary>
+public class GameManager : MonoBehaviour {
+    private vThirdPersonController player;
+    private bool playerDeadCheck;
+    private bool enemyDeadCheck;
+    private GameObject enemies;
+    private float timeOffset;
+    private UIScript uiCanvas;
+
+	void Start () {
+        player = GameObject.FindGameObjectWithTag("Player").GetComponent<vThirdPersonController>();
+        uiCanvas = GameObject.FindGameObjectWithTag("Canvas").GetComponent<UIScript>();
+        playerDeadCheck = false;
+        enemyDeadCheck = false;
+	}//start
+	
+	void Update () {
+        timeOffset -= Time.deltaTime;
+        // Searches by tag only every 0.3 seconds to avoid a full search each frame.
+        if (timeOffset <= 0)
+        {
+            timeOffset = 0.3f;
+            enemies = GameObject.FindGameObjectWithTag("Enemy");
+        }
+
+        //player is dead -> level failed
+        if (player.currentHealth < 1 && !playerDeadCheck)
+        {
+            Debug.Log("Level Failed");
+            Time.timeScale = 0.5f;
+            StartCoroutine(LevelEnd(false));
+            playerDeadCheck = true;
+        }//if
+
+        //no enemies left -> level success
+        if(enemies == null && !enemyDeadCheck)
+            {
+                Time.timeScale = 0.5f;
+                Invoke("Method", 2f);
+                StartCoroutine(LevelEnd(true));
+                enemyDeadCheck = true;
+            }//if closing brace
+	}//update
+
+    void Method()
+    {
+        GameObject.FindGameObjectWithTag("Canvas").GetComponent<UIScript>().Dia_Success();
+    }
+
+     IEnumerator LevelEnd(bool check)
+    {
+        // WaitForSeconds uses scaled time, so at timeScale 0.5 this wait takes about ten real
+        // seconds.
+        yield return new WaitForSeconds(5f);
+        if (check)
+        {
+            uiCanvas.Dia_Success();
+        }//if
+        else
+        {
+            uiCanvas.Dia_Failed();
+        }
+    }//method
+}//main class

@@ -1,0 +1,23 @@
+using UnityEngine;
+
+/// <summary>
+/// Untags a dead AI so GameManager stops counting it, then removes it after the death animation.
+/// </summary>
+public class HealthCheck : MonoBehaviour {
+    Invector.v_AIController controller;
+    bool check;
+	void Start () {
+        check = false;
+        controller = GetComponent<Invector.v_AIController>();
+
+	}//start
+
+	void Update () {
+        if (controller.currentHealth < 1 && !check) {
+            this.tag = "Untagged";
+            Destroy(this.gameObject, 3.5f);
+
+            check = true;
+        }//if
+    }//update
+}//main class

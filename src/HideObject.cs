@@ -1,0 +1,11 @@
+using UnityEngine;
+
+/// <summary>
+/// Turns off its own GameObject; meant for UI events.
+/// </summary>
+public class HideObject : MonoBehaviour {
+    public void Hide()
+    {
+        this.gameObject.SetActive(false);
+    }
+}

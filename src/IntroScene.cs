@@ -1,0 +1,56 @@
+using UnityEngine;
+using System.Collections;
+using UnityEngine.UI;
+using UnityEngine.SceneManagement;
+/// <summary>
+/// Intro scene that loads build index 4 on its own after twenty seconds.
+/// </summary>
+public class IntroScene : MonoBehaviour {
+    private AsyncOperation ao;
+
+    public GameObject loadingScreenBG;
+    public Slider  progresBar;
+
+	void Start () {
+        Invoke("Method", 20f);
+	}//start
+
+   void Method()
+    {
+        LoadTheLevel(4);
+    }
+
+    //async methods for real loading progress
+    public void LoadTheLevel(int a)
+    {
+        loadingScreenBG.gameObject.SetActive(true);
+        progresBar.gameObject.SetActive(true);
+
+        StartCoroutine(LoadLevelWithRealProgressBar(a));
+    }//load method
+
+    /// <summary>
+    /// Unity stops reporting progress at 0.9 until activation, so the bar is filled to 1 at that
+    /// point.
+    /// </summary>
+    IEnumerator LoadLevelWithRealProgressBar(int a)
+    {
+        ao = SceneManager.LoadSceneAsync(a);
+        ao.allowSceneActivation = true;
+
+        while (!ao.isDone)
+        {
+            //output the current progress
+            progresBar.value = ao.progress;
+
+            // check if we are done
+            if (ao.progress == 0.9f)
+            {
+                progresBar.value = 1f;
+            }//if
+
+            yield return null;
+        }//while gameLoop
+
+    }//ineumerator
+}//main class
