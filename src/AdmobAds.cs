@@ -48,7 +48,7 @@ public class AdmobAds: MonoBehaviour {
         //Assigns ad banner event handlers to the respective methods
         this.bannerView.OnAdLoaded += this.HandleAdLoaded;
         this.bannerView.OnAdFailedToLoad += this.HandleAdFailedToLoad;
-        this.bannerView.OnAdLoaded += this.HandleAdOpened;
+        this.bannerView.OnAdOpening += this.HandleAdOpened;
         this.bannerView.OnAdClosed += this.HandleAdClosed;
         this.bannerView.OnAdLeavingApplication += this.HandleAdLeftApplication; ;
 

@@ -125,7 +125,7 @@ public class UIScript : MonoBehaviour
     }
     void timescale()
     {
-
+        Time.timeScale = 0;
     }
     /// <summary>
     /// Btn_MainMenu, Btn_Restart, Btn_Next and BtnLevels all load build index 2.

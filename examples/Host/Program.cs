@@ -18,30 +18,30 @@ public static class Program
     {
         Scenes.Register();
         SceneManager.LoadScene(0);
-        Run(1);
+        Wait(1f / 30);
         string line;
         while (!Engine.quit && (line = Console.ReadLine()) != null)
         {
             string[] words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
             if (words.Length == 0) continue;
-            if (words[0] == "wait")
-            {
-                Run((int)Math.Round(float.Parse(words[1], CultureInfo.InvariantCulture) * 30));
-            }
-            else
-            {
-                object arg = words.Length > 1 ? int.Parse(words[1]) : (object)null;
-                foreach (GameObject go in UnityEngine.Object.FindObjectsOfType<GameObject>()) go.SendMessage(words[0], arg);
-                Run(1);
-            }//else
+            if (words[0] == "wait") Wait(float.Parse(words[1], CultureInfo.InvariantCulture));
+            else Click(words[0], words.Length > 1 ? int.Parse(words[1]) : (object)null);
             Console.WriteLine("screen: " + Screen());
         }//while
         if (Engine.quit) Console.WriteLine("quit");
     }//method
 
-    static void Run(int frames)
+    // Sends the method, with its argument, to the active objects, then runs one frame.
+    public static void Click(string name, object arg = null)
     {
-        for (int i = 0; i < frames && !Engine.quit; i++)
+        foreach (GameObject go in UnityEngine.Object.FindObjectsOfType<GameObject>()) go.SendMessage(name, arg);
+        Wait(1f / 30);
+    }//method
+
+    // Runs frames of 1/30 s until that many seconds have passed, or until Quit.
+    public static void Wait(float seconds)
+    {
+        for (int i = 0; i < Math.Round(seconds * 30) && !Engine.quit; i++)
         {
             Engine.Frame(1f / 30);
             if (SceneManager.GetActiveScene().buildIndex == shown) continue;

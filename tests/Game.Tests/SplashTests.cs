@@ -12,9 +12,9 @@ namespace Game.Tests
             Engine.scenes[0] = () => new GameObject("Splash").AddComponent<SplashScreen>().time = 3;
             Engine.scenes[1] = () => { };
             SceneManager.LoadScene(0);
-            Run(2.9f);
+            Program.Wait(2.9f);
             Assert.Equal(0, SceneManager.GetActiveScene().buildIndex);
-            Run(0.2f);
+            Program.Wait(0.2f);
             Assert.Equal(1, SceneManager.GetActiveScene().buildIndex);
         }//method
     }//class
