@@ -28,9 +28,7 @@ namespace UnityEngine
         // A trigger reads as true once set.
         public bool GetBool(string name)
         {
-            bool value;
-            parameters.TryGetValue(name, out value);
-            return value;
+            return parameters.GetValueOrDefault(name);
         }//method
     }//class
 
@@ -106,9 +104,7 @@ namespace UnityEngine
 
         public Vector4 GetVector(string name)
         {
-            Vector4 value;
-            vectors.TryGetValue(name, out value);
-            return value;
+            return vectors.GetValueOrDefault(name);
         }//method
 
         public void SetVector(string name, Vector4 value)
@@ -118,9 +114,7 @@ namespace UnityEngine
 
         public float GetFloat(string name)
         {
-            float value;
-            floats.TryGetValue(name, out value);
-            return value;
+            return floats.GetValueOrDefault(name);
         }//method
 
         public void SetFloat(string name, float value)

@@ -13,9 +13,7 @@ namespace UnityEngine
         // 0 when unset.
         public static int GetInt(string key)
         {
-            int value;
-            values.TryGetValue(key, out value);
-            return value;
+            return values.GetValueOrDefault(key);
         }//method
 
         public static void SetInt(string key, int value)

@@ -7,15 +7,18 @@ namespace Game.Tests
     public class SplashTests : GameTest
     {
         [Fact]
-        public void SplashLoadsTheNextSceneAfterItsTime()
+        public void SplashLoadsTheMenuAfterItsTimeAndKeepsAdsAndSound()
         {
-            Engine.scenes[0] = () => new GameObject("Splash").AddComponent<SplashScreen>().time = 3;
-            Engine.scenes[1] = () => { };
-            SceneManager.LoadScene(0);
-            Program.Wait(2.9f);
+            Load(0);
+            Program.Wait(2.1f);
+            Assert.Null(GameObject.Find("Splash effect"));
+            Program.Wait(0.8f);
             Assert.Equal(0, SceneManager.GetActiveScene().buildIndex);
             Program.Wait(0.2f);
             Assert.Equal(1, SceneManager.GetActiveScene().buildIndex);
+            Assert.NotNull(GameObject.FindWithTag("Admob"));
+            Assert.NotNull(GameObject.Find("Sound manager"));
+            Assert.Null(GameObject.Find("Splash"));
         }//method
     }//class
 }
