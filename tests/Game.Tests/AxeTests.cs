@@ -9,7 +9,7 @@ namespace Game.Tests
         public void FirstContactShowsThePromptObjectiveAndTreesThenRemovesThePickup()
         {
             PickUpAxe axe = null;
-            Load(6, () =>
+            Play(6, () =>
             {
                 axe = Make<PickUpAxe>();
                 axe.diaObjective = Hud.objective;
@@ -18,8 +18,6 @@ namespace Game.Tests
                 axe.pick = new GameObject("Pick up prompt");
                 axe.pick.SetActive(false);
             });
-            Program.Wait(1f);
-            Program.Click("BtnOk");
             Assert.False(axe.tree.activeSelf);
             Collider player = Make<Collider>("Player");
             axe.gameObject.SendMessage("OnTriggerEnter", player);

@@ -11,9 +11,9 @@ namespace Game.Tests
 
         // Level 8 with the player at 0, a stuck deer at z 20 and a deer at z 20 that runs to z 40,
         // both reacting inside 10.
-        void Play()
+        void Hunt()
         {
-            Load(8, () =>
+            Play(8, () =>
             {
                 player = new GameObject("Player") { tag = "Player" }.transform;
                 stuck = Make<DeerController>("Enemy", 20f);
@@ -28,14 +28,12 @@ namespace Game.Tests
                 runner.destination = new GameObject("Destination").transform;
                 runner.destination.position = new Vector3(0f, 0f, 40f);
             });
-            Program.Wait(1f);
-            Program.Click("BtnOk");
         }//method
 
         [Fact]
         public void DeerRunsToItsDestinationAndTheStuckOneShowsItsObjectiveAndDiesOnTheTenthHit()
         {
-            Play();
+            Hunt();
             player.position = new Vector3(0f, 0f, 15f);
             Program.Wait(1.1f);
             Assert.StartsWith("It seems like one deer's horns", Hud.objText.text);
@@ -57,7 +55,7 @@ namespace Game.Tests
         [Fact]
         public void StuckObjectiveShowsOnlyOnce()
         {
-            Play();
+            Hunt();
             player.position = new Vector3(0f, 0f, 15f);
             Program.Wait(1.1f);
             Program.Click("BtnOk");

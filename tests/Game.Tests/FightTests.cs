@@ -12,9 +12,9 @@ namespace Game.Tests
 
         // Level 13 with the player at 0 and a crocodile at z 10 that chases inside 8 and attacks
         // inside 2.
-        void Play()
+        void Fight()
         {
-            Load(13, () =>
+            Play(13, () =>
             {
                 player = Make<vThirdPersonController>("Player");
                 crocodile = Make<LionControlle>("Enemy", 10f);
@@ -28,14 +28,12 @@ namespace Game.Tests
                 crocodile.objT = Hud.objText;
                 Make<GameManager>();
             });
-            Program.Wait(1f);
-            Program.Click("BtnOk");
         }//method
 
         [Fact]
         public void CrocodileWarnsChasesAttacksAndDiesAndTheLevelIsWon()
         {
-            Play();
+            Fight();
             Hud.score = 10;
             player.transform.position = new Vector3(0f, 0f, 3f);
             Program.Wait(0.1f);
@@ -60,7 +58,7 @@ namespace Game.Tests
         [Fact]
         public void CrocodileStaysOutsideDistanceStopsInsideAttackAndChasesAgain()
         {
-            Play();
+            Fight();
             player.transform.position = new Vector3(0f, 0f, -5f);
             Program.Wait(1f);
             Assert.Equal(10f, crocodile.transform.position.z);
@@ -80,7 +78,7 @@ namespace Game.Tests
         [Fact]
         public void PlayerDeathFailsTheLevelOnce()
         {
-            Play();
+            Fight();
             player.currentHealth = 0;
             Program.Wait(11f);
             Assert.True(Hud.dia_failed.activeSelf);

@@ -32,6 +32,14 @@ namespace Game.Tests
             Program.Wait(1f / 30);
         }//method
 
+        // Loads the level, with more objects when given, and closes its objective.
+        protected static void Play(int level, Action more = null)
+        {
+            Load(level, more);
+            Program.Wait(1f);
+            Program.Click("BtnOk");
+        }//method
+
         // An object holding a T, as a scene would hold it.
         protected static T Make<T>(string tag = "Untagged", float z = 0f) where T : Component, new()
         {

@@ -6,14 +6,6 @@ namespace Game.Tests
 {
     public class HudTests : GameTest
     {
-        // Loads the level, with more objects when given, and closes its objective.
-        static void Play(int level, System.Action more = null)
-        {
-            Load(level, more);
-            Program.Wait(1f);
-            Program.Click("BtnOk");
-        }//method
-
         [Fact]
         public void LevelShowsItsObjectivePausesAndRecordsSuccess()
         {

@@ -11,7 +11,7 @@ namespace Game.Tests
         {
             Transform player = null;
             Destination destination = null;
-            Load(12, () =>
+            Play(12, () =>
             {
                 player = new GameObject("Player") { tag = "Player" }.transform;
                 new GameObject("Fishes") { tag = "Fishes" }.AddComponent<FishMove>().enabled = false;
@@ -21,8 +21,6 @@ namespace Game.Tests
                 destination.fadePanel = new GameObject("Fade panel");
                 destination.fadePanel.SetActive(false);
             });
-            Program.Wait(1f);
-            Program.Click("BtnOk");
             Assert.False(destination.player2.activeSelf);
             player.position = new Vector3(0f, 0f, 76f);
             Program.Wait(0.1f);

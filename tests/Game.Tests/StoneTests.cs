@@ -19,7 +19,7 @@ namespace Game.Tests
         {
             vThirdPersonController player = null;
             StoneIsOut first = null, last = null;
-            Load(5, () =>
+            Play(5, () =>
             {
                 Make<CleanStonesManager>("CleanStoneManager").totalStones = 2;
                 player = Make<vThirdPersonController>("Player");
@@ -31,8 +31,6 @@ namespace Game.Tests
                 first.objText = last.objText = Hud.objText;
                 first.objT = "Now drag the next stone";
             });
-            Program.Wait(1f);
-            Program.Click("BtnOk");
             Collider stone = Stone(), other = Stone();
             player.dragObject = stone.gameObject;
             PlayerPrefs.SetInt("ShowArrow", 1);
