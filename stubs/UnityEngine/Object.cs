@@ -189,14 +189,10 @@ namespace UnityEngine
         public Vector3 position;
         public Quaternion rotation;
         Transform parentTransform;
-        readonly List<Transform> children = new List<Transform>();
+        internal readonly List<Transform> children = new List<Transform>();
 
-        public Quaternion localRotation { get { return rotation; } set { rotation = value; } }
-        public Vector3 eulerAngles
-        {
-            get { return rotation.eulerAngles; }
-            set { rotation = Quaternion.Euler(value.x, value.y, value.z); }
-        }
+        public Quaternion localRotation { get { return rotation; } }
+        public Vector3 eulerAngles { get { return rotation.eulerAngles; } }
 
         public Transform parent
         {
