@@ -29,7 +29,7 @@ public class Destination : MonoBehaviour {
 
         if (Vector3.Distance(this.transform.position, player.position) < 25f && !check)
         {
-            check = false;
+            check = true;
             gob.SetActive(false);
         }//if
         // Runs once because check2 latches; 23 is inside the 25 radius above, so the fish are

@@ -132,6 +132,7 @@ public class UIScript : MonoBehaviour
     /// </summary>
     public void Btn_MainMenu()
     {
+        Time.timeScale = 1;
         LoadTheLevel(2);
         
     }
@@ -183,6 +184,7 @@ public class UIScript : MonoBehaviour
     }
     public void BtnLevels()
     {
+        Time.timeScale = 1;
         LoadTheLevel(2);
     }
     public void LoadTheLevel(int a)
@@ -216,6 +218,7 @@ public class UIScript : MonoBehaviour
     {
         msgText.text = msg;
         dia_message.SetActive(true);
+        CancelInvoke("HideMsg");
         Invoke("HideMsg", 3.0f);
     }
     void HideMsg()

@@ -172,6 +172,11 @@ namespace UnityEngine
             Engine.invokes.Add(new Engine.Timed { target = this, method = methodName, due = Time.time + time });
         }//method
 
+        public void CancelInvoke(string methodName)
+        {
+            Engine.invokes.RemoveAll(t => t.target == this && t.method == methodName);
+        }//method
+
         public void StartCoroutine(IEnumerator routine)
         {
             Engine.Run(this, routine);

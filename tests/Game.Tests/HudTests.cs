@@ -33,6 +33,19 @@ namespace Game.Tests
             Assert.Equal(2, SceneManager.GetActiveScene().buildIndex);
         }//method
 
+        [Theory]
+        [InlineData("Btn_MainMenu")]
+        [InlineData("BtnLevels")]
+        public void LeavingAPausedLevelLetsTheNextSceneRun(string button)
+        {
+            Play(4);
+            Program.Click("Btn_Paused");
+            Program.Click(button);
+            Program.Wait(0.1f);
+            Assert.Equal(2, SceneManager.GetActiveScene().buildIndex);
+            Assert.Equal(1f, Time.timeScale);
+        }//method
+
         [Fact]
         public void SuccessOnlyRaisesProgressCountsOnceAndEndsTheLevel()
         {
