@@ -50,7 +50,7 @@ public class AdmobAds: MonoBehaviour {
         this.bannerView.OnAdFailedToLoad += this.HandleAdFailedToLoad;
         this.bannerView.OnAdOpening += this.HandleAdOpened;
         this.bannerView.OnAdClosed += this.HandleAdClosed;
-        this.bannerView.OnAdLeavingApplication += this.HandleAdLeftApplication; ;
+        this.bannerView.OnAdLeavingApplication += this.HandleAdLeftApplication;
 
         // Load a banner ad.
         this.bannerView.LoadAd(this.createAdRequest());

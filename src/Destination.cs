@@ -54,6 +54,6 @@ public class Destination : MonoBehaviour {
         Camera.main.gameObject.SetActive(false);
         player2.SetActive(true);
         yield return new WaitForSeconds(2f);
-        uiCanvas.gameObject.GetComponent<UIScript>().Dia_Success();
+        uiCanvas.GetComponent<UIScript>().Dia_Success();
     }//method
 }//main class

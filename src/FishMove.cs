@@ -22,9 +22,9 @@ public class FishMove : MonoBehaviour {
         {
             // With insTime at zero or below, a fish spawns every frame.
             timeDelay = insTime;
-             gob = GameObject.Instantiate(fish, this.transform.position, this.transform.localRotation) as GameObject;
+             gob = GameObject.Instantiate(fish, this.transform.position, this.transform.localRotation);
              gob.GetComponent<Rigidbody>().AddForce(Vector3.up * 400f);
-             gob2 = GameObject.Instantiate(splash, this.transform.position, this.transform.rotation) as GameObject;
+             gob2 = GameObject.Instantiate(splash, this.transform.position, this.transform.rotation);
              gob2.GetComponent<ParticleSystem>().Play();
         }//if
 	}//update

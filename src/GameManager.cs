@@ -51,7 +51,7 @@ public class GameManager : MonoBehaviour {
 
     void Method()
     {
-        GameObject.FindGameObjectWithTag("Canvas").GetComponent<UIScript>().Dia_Success();
+        uiCanvas.Dia_Success();
     }
 
      IEnumerator LevelEnd(bool check)

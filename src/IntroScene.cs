@@ -23,7 +23,7 @@ public class IntroScene : MonoBehaviour {
     //async methods for real loading progress
     public void LoadTheLevel(int a)
     {
-        loadingScreenBG.gameObject.SetActive(true);
+        loadingScreenBG.SetActive(true);
         progresBar.gameObject.SetActive(true);
 
         StartCoroutine(LoadLevelWithRealProgressBar(a));

@@ -35,7 +35,7 @@ public class LevelSelection : MonoBehaviour {
         // The bound is inclusive, so button 0 is always enabled, even with no saved progress.
         for (int i = 0; i <= unlockLevels; i++)
         {//level butons inside
-            Buttons[i].gameObject.GetComponent<Button>().interactable = true;
+            Buttons[i].GetComponent<Button>().interactable = true;
             
         }//for
 
@@ -128,7 +128,7 @@ public class LevelSelection : MonoBehaviour {
     //async methods for real loading progress
     public void LoadTheLevel(int a)
     {
-        loadingScreenBG.gameObject.SetActive(true);
+        loadingScreenBG.SetActive(true);
         progresBar.gameObject.SetActive(true);
 
         StartCoroutine(LoadLevelWithRealProgressBar(a));

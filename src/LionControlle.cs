@@ -89,8 +89,8 @@ public class LionControlle : MonoBehaviour {
             this.anim.SetTrigger("dead");
             this.gameObject.tag = "Untagged";
             // Disabling this script ends Update, so nothing here runs after death.
-            this.GetComponent<LionControlle>().enabled = false;
-            this.GetComponent<NavMeshAgent>().enabled = false;
+            this.enabled = false;
+            nav.enabled = false;
         }//if
 	}//update
 

@@ -44,7 +44,7 @@ public class MainMenu : MonoBehaviour
 
     void trigersit()
     {
-        anim.GetComponent<Animator>().SetTrigger("issit");
+        anim.SetTrigger("issit");
     }
     public void Play()
     {
@@ -65,7 +65,7 @@ public class MainMenu : MonoBehaviour
 
     public void LoadTheLevel(int a)
     {
-        loadingScreenBG.gameObject.SetActive(true);
+        loadingScreenBG.SetActive(true);
         progresBar.gameObject.SetActive(true);
         StartCoroutine(LoadLevelWithRealProgressBar(a));
     }

@@ -44,7 +44,7 @@ public class StoneIsOut : MonoBehaviour {
         Time.timeScale = 0f;
         objText.text = objT ;
         // The player's drag is released before the game pauses.
-        person.GetComponent<vThirdPersonController>().DragNull();
+        person.DragNull();
         diaObj.SetActive(true);
     }//method
 }//main class

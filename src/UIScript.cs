@@ -189,7 +189,7 @@ public class UIScript : MonoBehaviour
     }
     public void LoadTheLevel(int a)
     {
-        loadingScreenBG.gameObject.SetActive(true);
+        loadingScreenBG.SetActive(true);
         progresBar.gameObject.SetActive(true);
         StartCoroutine(LoadLevelWithRealProgressBar(a));
     }

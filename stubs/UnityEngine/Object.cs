@@ -28,9 +28,9 @@ namespace UnityEngine
             return name;
         }//method
 
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
+        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
         {
-            return Engine.Copy((GameObject)original, position, rotation);
+            return Engine.Copy(original as GameObject, position, rotation) as T;
         }//method
 
         public static void Destroy(Object obj, float t = 0f)
