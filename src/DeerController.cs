@@ -30,18 +30,18 @@ public class DeerController : MonoBehaviour {
             Time.timeScale = 0.5f;
             // Invoke still fires under timeScale 0.5, taking about one real second to untag the
             // deer.
-            Invoke("Method", 0.5f);
+            Invoke("Untag", 0.5f);
         }//if
 
         if (Vector3.Distance(this.transform.position, player.position) < distance && !check2)
         {
             check2 = true;
             this.anim.SetBool("stuck", true);
-            Invoke("Method2", 1f);
+            Invoke("ShowObjective", 1f);
         }//if 
     }
 
-    void Method()
+    void Untag()
     {
         this.gameObject.tag = "Untagged";
     }//method
@@ -51,7 +51,7 @@ public class DeerController : MonoBehaviour {
         health -= 10;
     }//reduce health
 
-    void Method2()
+    void ShowObjective()
     {
         objText.text = "It seems like one deer's horns are stuck in the tree branches" ;
         objective.SetActive(true);

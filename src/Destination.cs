@@ -42,11 +42,11 @@ public class Destination : MonoBehaviour {
             // The player is deactivated here, so its cached transform keeps its last position in
             // later distance checks.
             GameObject.FindWithTag("Player").SetActive(false);
-            StartCoroutine(Method());
+            StartCoroutine(SwapPlayer());
         }//if
 	}//update
 
-    IEnumerator Method()
+    IEnumerator SwapPlayer()
     {
         Debug.Log("acsdc");
         // The short wait lets the fade panel appear before the main camera is switched off.

@@ -5,10 +5,10 @@ public class FishDel : MonoBehaviour {
 	void Start () {
         // The 0.1 second delay lets the upward launch from FishMove take effect before the
         // sideways push.
-        Invoke("Method", 0.1f);	
+        Invoke("Push", 0.1f);	
 	}//start
 
-    void Method()
+    void Push()
     {
         if (check)
         {

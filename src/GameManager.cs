@@ -43,13 +43,13 @@ public class GameManager : MonoBehaviour {
         if(enemies == null && !enemyDeadCheck)
             {
                 Time.timeScale = 0.5f;
-                Invoke("Method", 2f);
+                Invoke("ShowSuccess", 2f);
                 StartCoroutine(LevelEnd(true));
                 enemyDeadCheck = true;
             }//if closing brace
 	}//update
 
-    void Method()
+    void ShowSuccess()
     {
         uiCanvas.Dia_Success();
     }

@@ -12,10 +12,10 @@ public class IntroScene : MonoBehaviour {
     public Slider  progresBar;
 
 	void Start () {
-        Invoke("Method", 20f);
+        Invoke("LoadFirstLevel", 20f);
 	}//start
 
-   void Method()
+   void LoadFirstLevel()
     {
         LoadTheLevel(4);
     }

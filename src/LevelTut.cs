@@ -9,19 +9,19 @@ public class LevelTut : MonoBehaviour {
     public float hideTime;
     void Start()
     {
-        Invoke("Method", showTime);
+        Invoke("ShowImages", showTime);
     }//start
 
-    void Method()
+    void ShowImages()
     {
         foreach(GameObject a in images)
         {
             a.SetActive(true);
         }//foreach
-        Invoke("Method2", hideTime);
+        Invoke("HideImages", hideTime);
     }//method
 
-    void Method2()
+    void HideImages()
     {
         foreach (GameObject a in images)
         {

@@ -52,7 +52,7 @@ public class LionControlle : MonoBehaviour {
                 showObj = false;
                 // showObj is cleared first, so the warning dialog appears only on the first
                 // approach.
-                Invoke("Method2", 1f);
+                Invoke("ShowWarning", 1f);
             }//if showObj
             this.anim.SetBool("run", true);
             this.anim.SetBool("attack", false);
@@ -99,7 +99,7 @@ public class LionControlle : MonoBehaviour {
         this.gameObject.tag = "Untagged";
     }//method
 
-    void Method2()
+    void ShowWarning()
     {
         Time.timeScale = 0f;
         objT.text = "Oops ! Dangerous crocodile is behind you. Kill crocodile with your axe." ;

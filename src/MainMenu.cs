@@ -23,7 +23,7 @@ public class MainMenu : MonoBehaviour
     void Start()
     {
         // Fires the "issit" trigger 15 s after the menu opens. Invoke runs on scaled time.
-        Invoke("trigersit", 15.0f);
+        Invoke("TriggerSit", 15.0f);
         // Keeps the screen awake while the menu sits idle.
         Screen.sleepTimeout = SleepTimeout.NeverSleep;
         audioSou = GetComponent<AudioSource>();
@@ -42,7 +42,7 @@ public class MainMenu : MonoBehaviour
         CheckToPlaySound();
     }
 
-    void trigersit()
+    void TriggerSit()
     {
         anim.SetTrigger("issit");
     }

@@ -29,7 +29,7 @@ public class PickUpAxe : MonoBehaviour {
         {
             check = true;
             pick.SetActive(true);
-            Invoke("Method", 0.2f);
+            Invoke("ShowObjective", 0.2f);
         }//if trigger
     }//trigger
 
@@ -41,7 +41,7 @@ public class PickUpAxe : MonoBehaviour {
         }
     }//method
 
-    void Method()
+    void ShowObjective()
     {
         Time.timeScale = 0f;
         objText.text = "Pick up axe and follow map to cut down the trees." ;

@@ -7,10 +7,10 @@ public class RootMotionFalse : MonoBehaviour {
     {
         this.anim = this.GetComponent<Animator>();
         // Root motion is left on for three seconds, then turned off for script-driven movement.
-        Invoke("Method", 3f);
+        Invoke("RootMotionOff", 3f);
     }//start
 
-    void Method()
+    void RootMotionOff()
     {
         this.anim.applyRootMotion = false;
     }

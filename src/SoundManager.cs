@@ -6,10 +6,10 @@ using UnityEngine;
 public class SoundManager : MonoBehaviour {
     
 	void Start () {
-        Invoke("Method", 3f);
+        Invoke("KeepAcrossScenes", 3f);
 	}//start
 
-    void Method()
+    void KeepAcrossScenes()
     {
         DontDestroyOnLoad(this.gameObject);
     }

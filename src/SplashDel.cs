@@ -6,10 +6,10 @@ public class SplashDel : MonoBehaviour
     void Start()
     {
         // Removes the splash effect after two seconds.
-        Invoke("Method", 2f);
+        Invoke("Remove", 2f);
     }//method
 
-    void Method()
+    void Remove()
     {
         Destroy(this.gameObject);
     }//method

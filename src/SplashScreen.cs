@@ -8,9 +8,9 @@ public class SplashScreen : MonoBehaviour
     void Start()
     {
         // Waits time seconds, then loads the next scene in build order.
-        Invoke("Method",time);
+        Invoke("LoadNextScene",time);
     }
-    void Method()
+    void LoadNextScene()
     {
 
         SceneManager.LoadScene(SceneManager.GetActiveScene().buildIndex + 1);

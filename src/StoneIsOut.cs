@@ -29,7 +29,7 @@ public class StoneIsOut : MonoBehaviour {
             other.transform.root.GetComponent<HideColliders>().Hide();
             if (!isLastDes)
             {
-                Invoke("Method", 0.5f);
+                Invoke("ShowNextObjective", 0.5f);
             }
 
             // Deactivating this object does not cancel the Invoke above, so the objective still
@@ -38,7 +38,7 @@ public class StoneIsOut : MonoBehaviour {
         }//if drag stone root 
     }//trigger entered
 
-    void Method()
+    void ShowNextObjective()
     {
         PlayerPrefs.SetInt("ShowArrow", 0);
         Time.timeScale = 0f;

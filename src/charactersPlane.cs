@@ -11,8 +11,8 @@ public class charactersPlane : MonoBehaviour
     void Start()
     {
         // Seats are released at 7 s, and the camera and plane take over one second later.
-        Invoke("character", 7.0f);
-        Invoke("characterss", 8.0f);
+        Invoke("DropSeats", 7.0f);
+        Invoke("FollowPlane", 8.0f);
     }
 
     // Update is called once per frame
@@ -20,7 +20,7 @@ public class charactersPlane : MonoBehaviour
     {
 
     }
-    void character()
+    void DropSeats()
     {
         // Stops this animator from driving the seats, then hands them to physics.
         gameObject.GetComponent<Animator>().enabled = false;
@@ -30,7 +30,7 @@ public class charactersPlane : MonoBehaviour
         seat3.GetComponent<Rigidbody>().isKinematic = false;
     }
 
-    void characterss()
+    void FollowPlane()
     {
         // cam must carry a SmoothFollow component, or this throws.
         cam.GetComponent<SmoothFollow>().enabled = true;

@@ -7,7 +7,7 @@ public class charactersPlane1 : MonoBehaviour
     void Start()
     {
         // Fires the "isok" trigger after 7 s of scaled time.
-        Invoke("characters", 7.0f);
+        Invoke("TriggerOk", 7.0f);
     }
 
     // Update is called once per frame
@@ -15,7 +15,7 @@ public class charactersPlane1 : MonoBehaviour
     {
 
     }
-    void characters()
+    void TriggerOk()
     {
         anim.SetTrigger("isok");
     }
