@@ -6,35 +6,35 @@ public class DeerAI : MonoBehaviour {
 	private Animator anim;
 	private NavMeshAgent nav;
 	private bool canIRun;
-	private bool check;
-	private bool check2;
+	private bool playerSeen;
+	private bool running;
 	private Transform player;
 	public int distance;
 
 	void Start(){
 
-		check2 = check = canIRun = false;
+		running = playerSeen = canIRun = false;
 		player = GameObject.FindGameObjectWithTag ("Player").transform;
 		anim = GetComponent<Animator>();
 		nav = GetComponent<NavMeshAgent>();
 	}
 	void Update(){
-		// Check latches after the first trigger, so the deer starts its run once and later
+		// playerSeen latches after the first trigger, so the deer starts its run once and later
 		// distance changes never restart or cancel it.
-		if (Vector3.Distance(transform.position, player.position) < distance && !check) {
+		if (Vector3.Distance(transform.position, player.position) < distance && !playerSeen) {
 			canIRun = true;
-			check = true;
+			playerSeen = true;
 		}
 
 		if (canIRun) {
 			anim.SetBool ("run", true);
 			nav.SetDestination (destination.position);
-			check2 = true;
+			running = true;
 		}
 
-		// CanIRun is never cleared, so after arrival the next frame sets a destination and run
+		// canIRun is never cleared, so after arrival the next frame sets a destination and run
 		// again.
-		if (check2 && Vector3.Distance (transform.position, destination.position) < 1f) {
+		if (running && Vector3.Distance (transform.position, destination.position) < 1f) {
 			nav.Stop ();
 			anim.SetBool ("run", false);
 			anim.SetBool ("idle", true);

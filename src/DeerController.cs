@@ -8,24 +8,24 @@ public class DeerController : MonoBehaviour {
     private Animator anim;
     private int health;
     private Transform player;
-    private bool check;
-    private bool check2;
+    private bool dead;
+    private bool stuck;
     public int distance;
     public GameObject objective;
     public UnityEngine.UI.Text objText;
     void Start () {
         this.anim = this.GetComponent<Animator>();
-        check2 = check = false;
+        stuck = dead = false;
         player = GameObject.FindGameObjectWithTag("Player").transform;
         health = 100;
     }
 
     void Update () {
-        // The check flag makes the death sequence run once; health starts at 100 and drops 10 per
+        // The dead flag makes the death sequence run once; health starts at 100 and drops 10 per
         // hit, so ten hits reach 0.
-        if (health < 1 && !check)
+        if (health < 1 && !dead)
         {
-            check = true;
+            dead = true;
             this.anim.SetTrigger("death");
             Time.timeScale = 0.5f;
             // Invoke still fires under timeScale 0.5, taking about one real second to untag the
@@ -33,9 +33,9 @@ public class DeerController : MonoBehaviour {
             Invoke("Untag", 0.5f);
         }//if
 
-        if (Vector3.Distance(this.transform.position, player.position) < distance && !check2)
+        if (Vector3.Distance(this.transform.position, player.position) < distance && !stuck)
         {
-            check2 = true;
+            stuck = true;
             this.anim.SetBool("stuck", true);
             Invoke("ShowObjective", 1f);
         }//if 

@@ -7,37 +7,37 @@ using System.Collections;
 /// </summary>
 public class Destination : MonoBehaviour {
     private Transform player;
-    private bool check;
-    private bool check2;
-    private GameObject gob ,gob2 ;
+    private bool fishesHidden;
+    private bool arrived;
+    private GameObject fishes ,joystick ;
     public GameObject player2;
     public GameObject fadePanel;
     private Canvas uiCanvas;
 
 	void Start () {
 	    player =  GameObject.FindGameObjectWithTag("Player").transform;
-        gob = GameObject.FindGameObjectWithTag("Fishes");
-        gob2 = GameObject.Find("New joystick");
+        fishes = GameObject.FindGameObjectWithTag("Fishes");
+        joystick = GameObject.Find("New joystick");
         uiCanvas = GameObject.FindGameObjectWithTag("Canvas").GetComponent<Canvas>();
         player2.SetActive(false);
-        check = false;
-        check2 = false;
+        fishesHidden = false;
+        arrived = false;
 	}
 	
 
 	void Update () {
 
-        if (Vector3.Distance(this.transform.position, player.position) < 25f && !check)
+        if (Vector3.Distance(this.transform.position, player.position) < 25f && !fishesHidden)
         {
-            check = true;
-            gob.SetActive(false);
+            fishesHidden = true;
+            fishes.SetActive(false);
         }//if
-        // Runs once because check2 latches; 23 is inside the 25 radius above, so the fish are
+        // Runs once because arrived latches; 23 is inside the 25 radius above, so the fish are
         // already hidden by then.
-        if (Vector3.Distance(player.position, this.transform.position) < 23f && !check2)
+        if (Vector3.Distance(player.position, this.transform.position) < 23f && !arrived)
         {
-            check2 = true;
-            gob2.SetActive(false);
+            arrived = true;
+            joystick.SetActive(false);
             fadePanel.SetActive(true);
             // The player is deactivated here, so its cached transform keeps its last position in
             // later distance checks.

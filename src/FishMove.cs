@@ -6,8 +6,8 @@ public class FishMove : MonoBehaviour {
     public float insTime;
     public GameObject splash;
     ParticleSystem p;
-    GameObject gob;
-    GameObject gob2;
+    GameObject newFish;
+    GameObject newSplash;
 	void Start () {
         timeDelay = 1f;
 	}//start
@@ -22,10 +22,10 @@ public class FishMove : MonoBehaviour {
         {
             // With insTime at zero or below, a fish spawns every frame.
             timeDelay = insTime;
-             gob = GameObject.Instantiate(fish, this.transform.position, this.transform.localRotation);
-             gob.GetComponent<Rigidbody>().AddForce(Vector3.up * 400f);
-             gob2 = GameObject.Instantiate(splash, this.transform.position, this.transform.rotation);
-             gob2.GetComponent<ParticleSystem>().Play();
+             newFish = GameObject.Instantiate(fish, this.transform.position, this.transform.localRotation);
+             newFish.GetComponent<Rigidbody>().AddForce(Vector3.up * 400f);
+             newSplash = GameObject.Instantiate(splash, this.transform.position, this.transform.rotation);
+             newSplash.GetComponent<ParticleSystem>().Play();
         }//if
 	}//update
 }//main class

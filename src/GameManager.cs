@@ -10,24 +10,24 @@ public class GameManager : MonoBehaviour {
     private vThirdPersonController player;
     private bool playerDeadCheck;
     private bool enemyDeadCheck;
-    private GameObject enemies;
-    private float timeOffset;
-    private UIScript uiCanvas;
+    private GameObject enemy;
+    private float searchDelay;
+    private UIScript uiScript;
 
 	void Start () {
         player = GameObject.FindGameObjectWithTag("Player").GetComponent<vThirdPersonController>();
-        uiCanvas = GameObject.FindGameObjectWithTag("Canvas").GetComponent<UIScript>();
+        uiScript = GameObject.FindGameObjectWithTag("Canvas").GetComponent<UIScript>();
         playerDeadCheck = false;
         enemyDeadCheck = false;
 	}//start
 	
 	void Update () {
-        timeOffset -= Time.deltaTime;
+        searchDelay -= Time.deltaTime;
         // Searches by tag only every 0.3 seconds to avoid a full search each frame.
-        if (timeOffset <= 0)
+        if (searchDelay <= 0)
         {
-            timeOffset = 0.3f;
-            enemies = GameObject.FindGameObjectWithTag("Enemy");
+            searchDelay = 0.3f;
+            enemy = GameObject.FindGameObjectWithTag("Enemy");
         }
 
         //player is dead -> level failed
@@ -39,8 +39,8 @@ public class GameManager : MonoBehaviour {
             playerDeadCheck = true;
         }//if
 
-        //no enemies left -> level success
-        if(enemies == null && !enemyDeadCheck)
+        //no enemy left -> level success
+        if(enemy == null && !enemyDeadCheck)
             {
                 Time.timeScale = 0.5f;
                 Invoke("ShowSuccess", 2f);
@@ -51,21 +51,21 @@ public class GameManager : MonoBehaviour {
 
     void ShowSuccess()
     {
-        uiCanvas.Dia_Success();
+        uiScript.Dia_Success();
     }
 
-     IEnumerator LevelEnd(bool check)
+     IEnumerator LevelEnd(bool success)
     {
         // WaitForSeconds uses scaled time, so at timeScale 0.5 this wait takes about ten real
         // seconds.
         yield return new WaitForSeconds(5f);
-        if (check)
+        if (success)
         {
-            uiCanvas.Dia_Success();
+            uiScript.Dia_Success();
         }//if
         else
         {
-            uiCanvas.Dia_Failed();
+            uiScript.Dia_Failed();
         }
     }//method
 }//main class

@@ -5,19 +5,19 @@ using UnityEngine;
 /// </summary>
 public class HealthCheck : MonoBehaviour {
     Invector.v_AIController controller;
-    bool check;
+    bool dead;
 	void Start () {
-        check = false;
+        dead = false;
         controller = GetComponent<Invector.v_AIController>();
 
 	}//start
 
 	void Update () {
-        if (controller.currentHealth < 1 && !check) {
+        if (controller.currentHealth < 1 && !dead) {
             this.tag = "Untagged";
             Destroy(this.gameObject, 3.5f);
 
-            check = true;
+            dead = true;
         }//if
     }//update
 }//main class

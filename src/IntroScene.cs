@@ -21,21 +21,21 @@ public class IntroScene : MonoBehaviour {
     }
 
     //async methods for real loading progress
-    public void LoadTheLevel(int a)
+    public void LoadTheLevel(int sceneIndex)
     {
         loadingScreenBG.SetActive(true);
         progresBar.gameObject.SetActive(true);
 
-        StartCoroutine(LoadLevelWithRealProgressBar(a));
+        StartCoroutine(LoadLevelWithRealProgressBar(sceneIndex));
     }//load method
 
     /// <summary>
     /// Unity stops reporting progress at 0.9 until activation, so the bar is filled to 1 at that
     /// point.
     /// </summary>
-    IEnumerator LoadLevelWithRealProgressBar(int a)
+    IEnumerator LoadLevelWithRealProgressBar(int sceneIndex)
     {
-        ao = SceneManager.LoadSceneAsync(a);
+        ao = SceneManager.LoadSceneAsync(sceneIndex);
         ao.allowSceneActivation = true;
 
         while (!ao.isDone)

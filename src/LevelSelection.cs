@@ -99,9 +99,9 @@ public class LevelSelection : MonoBehaviour {
             this.audioSou.Play();// Sounds is on
         }//else
     }//method
-    public void LoadLevel(int a)
+    public void LoadLevel(int sceneIndex)
     {
-        LoadTheLevel(a);
+        LoadTheLevel(sceneIndex);
     }//method
 
     public void BckBtn()
@@ -126,17 +126,17 @@ public class LevelSelection : MonoBehaviour {
     }//method
 
     //async methods for real loading progress
-    public void LoadTheLevel(int a)
+    public void LoadTheLevel(int sceneIndex)
     {
         loadingScreenBG.SetActive(true);
         progresBar.gameObject.SetActive(true);
 
-        StartCoroutine(LoadLevelWithRealProgressBar(a));
+        StartCoroutine(LoadLevelWithRealProgressBar(sceneIndex));
     }//load method
 
-    IEnumerator LoadLevelWithRealProgressBar(int a)
+    IEnumerator LoadLevelWithRealProgressBar(int sceneIndex)
     {
-        ao = SceneManager.LoadSceneAsync(a);
+        ao = SceneManager.LoadSceneAsync(sceneIndex);
         ao.allowSceneActivation = true;
 
         while (!ao.isDone)

@@ -14,18 +14,18 @@ public class LevelTut : MonoBehaviour {
 
     void ShowImages()
     {
-        foreach(GameObject a in images)
+        foreach(GameObject image in images)
         {
-            a.SetActive(true);
+            image.SetActive(true);
         }//foreach
         Invoke("HideImages", hideTime);
     }//method
 
     void HideImages()
     {
-        foreach (GameObject a in images)
+        foreach (GameObject image in images)
         {
-            a.SetActive(false);
+            image.SetActive(false);
         }//foreach
     }
 }//main class

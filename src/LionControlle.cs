@@ -17,7 +17,7 @@ public class LionControlle : MonoBehaviour {
     public Text objT;
 
     Animator anim;
-    GameObject playerTransform;
+    GameObject player;
     Vector3 playerPosition;
     public Transform position;
     public string walkORrun;
@@ -34,7 +34,7 @@ public class LionControlle : MonoBehaviour {
 	void Start () {
         this.anim = this.GetComponent<Animator>();
         nav = this.GetComponent<NavMeshAgent>();
-        playerTransform = GameObject.FindGameObjectWithTag("Player");
+        player = GameObject.FindGameObjectWithTag("Player");
         uiScript = GameObject.FindGameObjectWithTag("Canvas").GetComponent<UIScript>();
         healthCheck = caniWalk = false;
         animCheck2 = animCheck = false;
@@ -42,7 +42,7 @@ public class LionControlle : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-        playerPosition = playerTransform.transform.position;
+        playerPosition = player.transform.position;
         // Chasing starts only when caniWalk is clear, so it stops again inside attack range and
         // picks up once the player leaves it.
         if (Vector3.Distance(playerPosition, this.transform.position) < distance && !caniWalk && !animCheck2)
@@ -62,7 +62,7 @@ public class LionControlle : MonoBehaviour {
         {
             // The agent is resumed every frame while chasing because the attack branch stops it.
             nav.Resume();
-            nav.SetDestination(playerTransform.transform.position);
+            nav.SetDestination(player.transform.position);
         }//if
 
         //check distance attack false true
@@ -70,7 +70,7 @@ public class LionControlle : MonoBehaviour {
         {
             this.anim.SetBool("run", false);
             this.anim.SetBool("attack", true);
-            this.transform.LookAt(playerTransform.transform.position);
+            this.transform.LookAt(player.transform.position);
             nav.Stop();
             caniWalk = false;
         }//if
@@ -122,7 +122,7 @@ public class LionControlle : MonoBehaviour {
     public void ReducePlayerHealth()
     {
         // Damage applies only when the player has a vThirdPersonMotor.
-        if (playerTransform.GetComponent<Invector.vThirdPersonMotor>() != null)
-        playerTransform.GetComponent<Invector.vThirdPersonMotor>().currentHealth -= doDamage;
+        if (player.GetComponent<Invector.vThirdPersonMotor>() != null)
+        player.GetComponent<Invector.vThirdPersonMotor>().currentHealth -= doDamage;
     }//reduce health
 }//main class

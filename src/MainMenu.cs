@@ -63,11 +63,11 @@ public class MainMenu : MonoBehaviour
         Application.Quit();
     }
 
-    public void LoadTheLevel(int a)
+    public void LoadTheLevel(int sceneIndex)
     {
         loadingScreenBG.SetActive(true);
         progresBar.gameObject.SetActive(true);
-        StartCoroutine(LoadLevelWithRealProgressBar(a));
+        StartCoroutine(LoadLevelWithRealProgressBar(sceneIndex));
     }
 
     public void ShowSoundPanel()
@@ -83,9 +83,9 @@ public class MainMenu : MonoBehaviour
     /// <summary>
     /// Drives the bar from the async load each frame until the new scene is active.
     /// </summary>
-    IEnumerator LoadLevelWithRealProgressBar(int a)
+    IEnumerator LoadLevelWithRealProgressBar(int sceneIndex)
     {
-        ao = SceneManager.LoadSceneAsync(a);
+        ao = SceneManager.LoadSceneAsync(sceneIndex);
         ao.allowSceneActivation = true;
         while (!ao.isDone)
         {
@@ -136,11 +136,11 @@ public class MainMenu : MonoBehaviour
     /// <summary>
     /// Hides or shows every menu button while the sound panel is open.
     /// </summary>
-    void HideShowButton(bool b)
+    void HideShowButton(bool show)
     {
         foreach (GameObject item in buttons)
         {
-            item.SetActive(b);
+            item.SetActive(show);
         }
     }
 }

@@ -8,12 +8,12 @@ public class PickUpAxe : MonoBehaviour {
     public GameObject diaObjective;
     public UnityEngine.UI.Text objText;
     public GameObject tree;
-    private bool check;
+    private bool pickedUp;
     public GameObject pick;
 
 
 	void Start () {
-        check = false;
+        pickedUp = false;
         // The trees stay hidden until the axe is found.
         tree.SetActive(false);
 	}//start
@@ -25,9 +25,9 @@ public class PickUpAxe : MonoBehaviour {
     void OnTriggerEnter(Collider other)
     {
         // The root tag is checked because the collider may sit on a child of the player.
-        if (other.transform.root.tag == "Player" && !check)
+        if (other.transform.root.tag == "Player" && !pickedUp)
         {
-            check = true;
+            pickedUp = true;
             pick.SetActive(true);
             Invoke("ShowObjective", 0.2f);
         }//if trigger

@@ -4,26 +4,26 @@ using UnityEngine;
 /// Shows the arrow mesh while PlayerPrefs ShowArrow is above 0.
 /// </summary>
 public class ShowArroe : MonoBehaviour {
-    private bool check;
-    private bool check2;
+    private bool shown;
+    private bool hidden;
 	void Start () {
-        check = false;
-        check2 = false;
+        shown = false;
+        hidden = false;
         this.GetComponent<MeshRenderer>().enabled = false;
 	}//start
 
 	void Update () {
         // Each branch runs only once, so later changes to ShowArrow in the same scene are not
         // reflected.
-        if(PlayerPrefs.GetInt("ShowArrow") < 1 && !check2)
+        if(PlayerPrefs.GetInt("ShowArrow") < 1 && !hidden)
         {
-            check2 = true;
+            hidden = true;
             this.GetComponent<MeshRenderer>().enabled = false;
         }//if
 
-        if (PlayerPrefs.GetInt("ShowArrow") > 0 && !check)
+        if (PlayerPrefs.GetInt("ShowArrow") > 0 && !shown)
         {
-            check = true;
+            shown = true;
             this.GetComponent<MeshRenderer>().enabled = true;
         }//if
 	}//update

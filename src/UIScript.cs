@@ -14,7 +14,7 @@ public class UIScript : MonoBehaviour
     public int score;
     public GameObject btn_pause;
     public GameObject objective,dia_pause, dia_success, dia_failed,dia_message;
-    public static bool isGameOver,isGameStart,isGamePuased;
+    public static bool isGameOver,isGameStart,isGamePaused;
     Text msgText;
     AudioSource audioSou;
     public Text objText;
@@ -24,7 +24,7 @@ public class UIScript : MonoBehaviour
     void Start()
     {
         Invoke("timescale", 0.8f);
-        isGamePuased = false;
+        isGamePaused = false;
         isGameOver = false;
         isGameStart = true;
         loadingScreenBG.SetActive(false);
@@ -92,7 +92,7 @@ public class UIScript : MonoBehaviour
         }
         // The guard lets success happen once per level, so score is added to TotalScore a single
         // time.
-        if (!isGamePuased && !isGameOver && isGameStart)
+        if (!isGamePaused && !isGameOver && isGameStart)
         {
 
             btn_pause.SetActive(false);
@@ -104,7 +104,7 @@ public class UIScript : MonoBehaviour
     public void Dia_Failed()
     {
         // Same guard as success, so a win and a loss cannot both show.
-        if (!isGamePuased && !isGameOver && isGameStart)
+        if (!isGamePaused && !isGameOver && isGameStart)
         {
             Invoke("timescale", 2f);
             isGameOver = true;
@@ -115,9 +115,9 @@ public class UIScript : MonoBehaviour
     {
         // Time.timeScale 0 freezes physics, animation and Invoke timers until something sets it
         // back to 1.
-        if (!isGamePuased && !isGameOver && isGameStart)
+        if (!isGamePaused && !isGameOver && isGameStart)
         {
-            isGamePuased = true;
+            isGamePaused = true;
             Invoke("timescale", 0f);
             Time.timeScale = 0;
             dia_pause.SetActive(true);
@@ -150,7 +150,7 @@ public class UIScript : MonoBehaviour
     public void Btn_Resume()
     {
         // Clearing the flag lets the pause guard admit a later pause.
-        isGamePuased = false;
+        isGamePaused = false;
         Time.timeScale = 1;
         dia_pause.SetActive(false);
     }
@@ -187,18 +187,18 @@ public class UIScript : MonoBehaviour
         Time.timeScale = 1;
         LoadTheLevel(2);
     }
-    public void LoadTheLevel(int a)
+    public void LoadTheLevel(int sceneIndex)
     {
         loadingScreenBG.SetActive(true);
         progresBar.gameObject.SetActive(true);
-        StartCoroutine(LoadLevelWithRealProgressBar(a));
+        StartCoroutine(LoadLevelWithRealProgressBar(sceneIndex));
     }
     /// <summary>
     /// Same loading loop as in MainMenu. The bar shows full once progress reaches 0.9.
     /// </summary>
-    IEnumerator LoadLevelWithRealProgressBar(int a)
+    IEnumerator LoadLevelWithRealProgressBar(int sceneIndex)
     {
-        ao = SceneManager.LoadSceneAsync(a);
+        ao = SceneManager.LoadSceneAsync(sceneIndex);
         ao.allowSceneActivation = true;
         while (!ao.isDone)
         {
