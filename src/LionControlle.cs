@@ -78,10 +78,10 @@ public class LionControlle : MonoBehaviour {
         //lion has health and dead
         if (health < 1 && !healthCheck)
         {
-            // Both flags latch on death, so the attack branch can no longer turn the dead
-            // crocodile.
+            // Both flags latch on death, so neither the chase nor the attack branch can move the
+            // dead crocodile.
             animCheck = true;
-            animCheck = true;
+            animCheck2 = true;
             caniWalk = false;
             healthCheck = true;
             this.anim.SetBool("run", false);
